@@ -45,8 +45,6 @@ namespace FontEdit
         
         public FormMain()
         {
-            this.InitializeComponent();
-        
             m_FontInf.sFoundry  = "Misc";
             m_FontInf.sFamily   = "Fixed";
             m_FontInf.sWeight   = "Medium";
@@ -69,6 +67,8 @@ namespace FontEdit
             m_eFileType         = eFileType.FILE_TYPE_NONE;
             // The filter index is 1-based, so the array filter is 1.
             m_nLastFilterIdx    = FILE_TYPE_ARRAY + 1;
+
+            this.InitializeComponent();
         }
 
         //=================================================================================
@@ -436,6 +436,7 @@ namespace FontEdit
                     // The bounding box is read back after Create so the form uses whatever values
                     // FontData settled on, not the ones it asked for.
                     m_FontBBox = m_FontData.GetFontBBox();
+                    m_nLineBytes = m_FontData.GetLineBytes();
                     m_FontData.AddFontData(null, "");
                     m_nFontIdx = 0;
                 }
