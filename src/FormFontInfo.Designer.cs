@@ -30,22 +30,17 @@ namespace FontEdit
             this.labelCharset = new System.Windows.Forms.Label();
             this.textBoxCharset = new System.Windows.Forms.TextBox();
             this.labelWidth = new System.Windows.Forms.Label();
-            this.numericUpDownWidth = new System.Windows.Forms.NumericUpDown();
+            this.textBoxWidth = new System.Windows.Forms.TextBox();
             this.labelHeight = new System.Windows.Forms.Label();
-            this.numericUpDownHeight = new System.Windows.Forms.NumericUpDown();
+            this.textBoxHeight = new System.Windows.Forms.TextBox();
             this.labelXoffset = new System.Windows.Forms.Label();
-            this.numericUpDownXoffset = new System.Windows.Forms.NumericUpDown();
+            this.textBoxXoffset = new System.Windows.Forms.TextBox();
             this.labelYoffset = new System.Windows.Forms.Label();
-            this.numericUpDownYoffset = new System.Windows.Forms.NumericUpDown();
+            this.textBoxYoffset = new System.Windows.Forms.TextBox();
             this.labelLineBytes = new System.Windows.Forms.Label();
-            this.numericUpDownLineBytes = new System.Windows.Forms.NumericUpDown();
+            this.textBoxLineBytes = new System.Windows.Forms.TextBox();
             this.btnOK = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
-            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownWidth)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownHeight)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownXoffset)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownYoffset)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownLineBytes)).BeginInit();
             this.SuspendLayout();
             // 
             // labelFoundry
@@ -169,22 +164,13 @@ namespace FontEdit
             this.labelWidth.TabIndex = 14;
             this.labelWidth.Text = "Width";
             // 
-            // numericUpDownWidth
+            // textBoxWidth
             // 
-            this.numericUpDownWidth.Location = new System.Drawing.Point(260, 12);
-            this.numericUpDownWidth.Maximum = new decimal(new int[] {
-            80,
-            0,
-            0,
-            0});
-            this.numericUpDownWidth.Minimum = new decimal(new int[] {
-            1,
-            0,
-            0,
-            0});
-            this.numericUpDownWidth.Name = "numericUpDownWidth";
-            this.numericUpDownWidth.Size = new System.Drawing.Size(60, 19);
-            this.numericUpDownWidth.TabIndex = 15;
+            this.textBoxWidth.Location = new System.Drawing.Point(260, 12);
+            this.textBoxWidth.Name = "textBoxWidth";
+            this.textBoxWidth.Size = new System.Drawing.Size(60, 19);
+            this.textBoxWidth.TabIndex = 15;
+            this.textBoxWidth.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // labelHeight
             // 
@@ -195,22 +181,13 @@ namespace FontEdit
             this.labelHeight.TabIndex = 16;
             this.labelHeight.Text = "Height";
             // 
-            // numericUpDownHeight
+            // textBoxHeight
             // 
-            this.numericUpDownHeight.Location = new System.Drawing.Point(260, 37);
-            this.numericUpDownHeight.Maximum = new decimal(new int[] {
-            80,
-            0,
-            0,
-            0});
-            this.numericUpDownHeight.Minimum = new decimal(new int[] {
-            1,
-            0,
-            0,
-            0});
-            this.numericUpDownHeight.Name = "numericUpDownHeight";
-            this.numericUpDownHeight.Size = new System.Drawing.Size(60, 19);
-            this.numericUpDownHeight.TabIndex = 17;
+            this.textBoxHeight.Location = new System.Drawing.Point(260, 37);
+            this.textBoxHeight.Name = "textBoxHeight";
+            this.textBoxHeight.Size = new System.Drawing.Size(60, 19);
+            this.textBoxHeight.TabIndex = 17;
+            this.textBoxHeight.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // labelXoffset
             // 
@@ -221,22 +198,13 @@ namespace FontEdit
             this.labelXoffset.TabIndex = 18;
             this.labelXoffset.Text = "X Offset";
             // 
-            // numericUpDownXoffset
+            // textBoxXoffset
             // 
-            this.numericUpDownXoffset.Location = new System.Drawing.Point(260, 62);
-            this.numericUpDownXoffset.Maximum = new decimal(new int[] {
-            80,
-            0,
-            0,
-            0});
-            this.numericUpDownXoffset.Minimum = new decimal(new int[] {
-            80,
-            0,
-            0,
-            -2147483648});
-            this.numericUpDownXoffset.Name = "numericUpDownXoffset";
-            this.numericUpDownXoffset.Size = new System.Drawing.Size(60, 19);
-            this.numericUpDownXoffset.TabIndex = 19;
+            this.textBoxXoffset.Location = new System.Drawing.Point(260, 62);
+            this.textBoxXoffset.Name = "textBoxXoffset";
+            this.textBoxXoffset.Size = new System.Drawing.Size(60, 19);
+            this.textBoxXoffset.TabIndex = 19;
+            this.textBoxXoffset.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // labelYoffset
             // 
@@ -247,22 +215,13 @@ namespace FontEdit
             this.labelYoffset.TabIndex = 20;
             this.labelYoffset.Text = "Y Offset";
             // 
-            // numericUpDownYoffset
+            // textBoxYoffset
             // 
-            this.numericUpDownYoffset.Location = new System.Drawing.Point(260, 87);
-            this.numericUpDownYoffset.Maximum = new decimal(new int[] {
-            80,
-            0,
-            0,
-            0});
-            this.numericUpDownYoffset.Minimum = new decimal(new int[] {
-            80,
-            0,
-            0,
-            -2147483648});
-            this.numericUpDownYoffset.Name = "numericUpDownYoffset";
-            this.numericUpDownYoffset.Size = new System.Drawing.Size(60, 19);
-            this.numericUpDownYoffset.TabIndex = 21;
+            this.textBoxYoffset.Location = new System.Drawing.Point(260, 87);
+            this.textBoxYoffset.Name = "textBoxYoffset";
+            this.textBoxYoffset.Size = new System.Drawing.Size(60, 19);
+            this.textBoxYoffset.TabIndex = 21;
+            this.textBoxYoffset.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // labelLineBytes
             // 
@@ -273,26 +232,16 @@ namespace FontEdit
             this.labelLineBytes.TabIndex = 22;
             this.labelLineBytes.Text = "Line Bytes";
             // 
-            // numericUpDownLineBytes
+            // textBoxLineBytes
             // 
-            this.numericUpDownLineBytes.Location = new System.Drawing.Point(260, 112);
-            this.numericUpDownLineBytes.Maximum = new decimal(new int[] {
-            80,
-            0,
-            0,
-            0});
-            this.numericUpDownLineBytes.Minimum = new decimal(new int[] {
-            1,
-            0,
-            0,
-            0});
-            this.numericUpDownLineBytes.Name = "numericUpDownLineBytes";
-            this.numericUpDownLineBytes.Size = new System.Drawing.Size(60, 19);
-            this.numericUpDownLineBytes.TabIndex = 23;
+            this.textBoxLineBytes.Location = new System.Drawing.Point(260, 112);
+            this.textBoxLineBytes.Name = "textBoxLineBytes";
+            this.textBoxLineBytes.Size = new System.Drawing.Size(60, 19);
+            this.textBoxLineBytes.TabIndex = 23;
+            this.textBoxLineBytes.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // btnOK
             // 
-            this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btnOK.Location = new System.Drawing.Point(164, 192);
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(75, 23);
@@ -320,15 +269,15 @@ namespace FontEdit
             this.ClientSize = new System.Drawing.Size(332, 227);
             this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.btnOK);
-            this.Controls.Add(this.numericUpDownLineBytes);
+            this.Controls.Add(this.textBoxLineBytes);
             this.Controls.Add(this.labelLineBytes);
-            this.Controls.Add(this.numericUpDownYoffset);
+            this.Controls.Add(this.textBoxYoffset);
             this.Controls.Add(this.labelYoffset);
-            this.Controls.Add(this.numericUpDownXoffset);
+            this.Controls.Add(this.textBoxXoffset);
             this.Controls.Add(this.labelXoffset);
-            this.Controls.Add(this.numericUpDownHeight);
+            this.Controls.Add(this.textBoxHeight);
             this.Controls.Add(this.labelHeight);
-            this.Controls.Add(this.numericUpDownWidth);
+            this.Controls.Add(this.textBoxWidth);
             this.Controls.Add(this.labelWidth);
             this.Controls.Add(this.textBoxCharset);
             this.Controls.Add(this.labelCharset);
@@ -352,11 +301,6 @@ namespace FontEdit
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Font Data";
             this.Load += new System.EventHandler(this.FormFontInfo_Load);
-            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownWidth)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownHeight)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownXoffset)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownYoffset)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownLineBytes)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
@@ -376,15 +320,15 @@ namespace FontEdit
         private System.Windows.Forms.Label labelCharset;
         private System.Windows.Forms.TextBox textBoxCharset;
         private System.Windows.Forms.Label labelWidth;
-        private System.Windows.Forms.NumericUpDown numericUpDownWidth;
+        private System.Windows.Forms.TextBox textBoxWidth;
         private System.Windows.Forms.Label labelHeight;
-        private System.Windows.Forms.NumericUpDown numericUpDownHeight;
+        private System.Windows.Forms.TextBox textBoxHeight;
         private System.Windows.Forms.Label labelXoffset;
-        private System.Windows.Forms.NumericUpDown numericUpDownXoffset;
+        private System.Windows.Forms.TextBox textBoxXoffset;
         private System.Windows.Forms.Label labelYoffset;
-        private System.Windows.Forms.NumericUpDown numericUpDownYoffset;
+        private System.Windows.Forms.TextBox textBoxYoffset;
         private System.Windows.Forms.Label labelLineBytes;
-        private System.Windows.Forms.NumericUpDown numericUpDownLineBytes;
+        private System.Windows.Forms.TextBox textBoxLineBytes;
         private System.Windows.Forms.Button btnOK;
         private System.Windows.Forms.Button btnCancel;
     }

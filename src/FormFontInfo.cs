@@ -9,6 +9,10 @@ namespace FontEdit
     /// </summary>
     public partial class FormFontInfo : Form
     {
+        // As FormMain's: the grid takes at most 80 by 80 dots.
+        private const int    MAX_FONT_WIDTH  = 80;
+        private const int    MAX_FONT_HEIGHT = 80;
+
         public FontInfo m_FontInf;
         public int      m_nWidth;
         public int      m_nHeight;
@@ -31,15 +35,30 @@ namespace FontEdit
             textBoxSpacing.Text     = m_FontInf.sSpacing;
             textBoxCharset.Text     = m_FontInf.sCharset;
 
-            SetValue(numericUpDownWidth, m_nWidth);
-            SetValue(numericUpDownHeight, m_nHeight);
-            SetValue(numericUpDownXoffset, m_nXoffset);
-            SetValue(numericUpDownYoffset, m_nYoffset);
-            SetValue(numericUpDownLineBytes, m_nLineBytes);
+            textBoxWidth.Text       = m_nWidth.ToString();
+            textBoxHeight.Text      = m_nHeight.ToString();
+            textBoxXoffset.Text     = m_nXoffset.ToString();
+            textBoxYoffset.Text     = m_nYoffset.ToString();
+            textBoxLineBytes.Text   = m_nLineBytes.ToString();
         }
 
         private void    btnOK_Click(object sender, EventArgs e)
         {
+            int     nWidth;
+            int     nHeight;
+            int     nXoffset;
+            int     nYoffset;
+            int     nLineBytes;
+
+            if (!ReadNumber(textBoxWidth, labelWidth.Text, 1, MAX_FONT_WIDTH, out nWidth) ||
+                !ReadNumber(textBoxHeight, labelHeight.Text, 1, MAX_FONT_HEIGHT, out nHeight) ||
+                !ReadNumber(textBoxXoffset, labelXoffset.Text, -MAX_FONT_WIDTH, MAX_FONT_WIDTH, out nXoffset) ||
+                !ReadNumber(textBoxYoffset, labelYoffset.Text, -MAX_FONT_HEIGHT, MAX_FONT_HEIGHT, out nYoffset) ||
+                !ReadNumber(textBoxLineBytes, labelLineBytes.Text, 1, MAX_FONT_WIDTH, out nLineBytes))
+            {
+                return;
+            }
+
             m_FontInf.sFoundry      = textBoxFoundry.Text;
             m_FontInf.sFamily       = textBoxFamily.Text;
             m_FontInf.sWeight       = textBoxWeight.Text;
@@ -48,18 +67,25 @@ namespace FontEdit
             m_FontInf.sSpacing      = textBoxSpacing.Text;
             m_FontInf.sCharset      = textBoxCharset.Text;
 
-            m_nWidth        = (int)numericUpDownWidth.Value;
-            m_nHeight       = (int)numericUpDownHeight.Value;
-            m_nXoffset      = (int)numericUpDownXoffset.Value;
-            m_nYoffset      = (int)numericUpDownYoffset.Value;
-            m_nLineBytes    = (int)numericUpDownLineBytes.Value;
+            m_nWidth        = nWidth;
+            m_nHeight       = nHeight;
+            m_nXoffset      = nXoffset;
+            m_nYoffset      = nYoffset;
+            m_nLineBytes    = nLineBytes;
+            DialogResult    = DialogResult.OK;
         }
 
-        // NumericUpDown refuses a value outside its range, so such a value, for example the width
-        // of a large BDF font, is shown at the nearest bound.
-        private static void SetValue(NumericUpDown num, int value)
+        // Reads a whole number from min to max. Anything else is named in a message, and the caret
+        // goes to the box so the dialog stays open for a correction.
+        internal static bool ReadNumber(TextBox box, string name, int min, int max, out int value)
         {
-            num.Value = Math.Max(num.Minimum, Math.Min(num.Maximum, value));
+            if (int.TryParse(box.Text, out value) && (min <= value) && (value <= max))
+            {
+                return true;
+            }
+            MessageBox.Show(name + " must be a number from " + min.ToString() + " to " + max.ToString() + ".");
+            box.Focus();
+            return false;
         }
     }
 }

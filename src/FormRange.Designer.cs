@@ -17,13 +17,11 @@ namespace FontEdit
         {
             this.labelMsg = new System.Windows.Forms.Label();
             this.labelStart = new System.Windows.Forms.Label();
-            this.numericUpDownStart = new System.Windows.Forms.NumericUpDown();
+            this.textBoxStart = new System.Windows.Forms.TextBox();
             this.labelEnd = new System.Windows.Forms.Label();
-            this.numericUpDownEnd = new System.Windows.Forms.NumericUpDown();
+            this.textBoxEnd = new System.Windows.Forms.TextBox();
             this.btnOK = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
-            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownStart)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownEnd)).BeginInit();
             this.SuspendLayout();
             // 
             // labelMsg
@@ -44,17 +42,13 @@ namespace FontEdit
             this.labelStart.TabIndex = 1;
             this.labelStart.Text = "Start";
             // 
-            // numericUpDownStart
+            // textBoxStart
             // 
-            this.numericUpDownStart.Location = new System.Drawing.Point(50, 39);
-            this.numericUpDownStart.Maximum = new decimal(new int[] {
-            999999,
-            0,
-            0,
-            0});
-            this.numericUpDownStart.Name = "numericUpDownStart";
-            this.numericUpDownStart.Size = new System.Drawing.Size(70, 19);
-            this.numericUpDownStart.TabIndex = 2;
+            this.textBoxStart.Location = new System.Drawing.Point(50, 39);
+            this.textBoxStart.Name = "textBoxStart";
+            this.textBoxStart.Size = new System.Drawing.Size(70, 19);
+            this.textBoxStart.TabIndex = 2;
+            this.textBoxStart.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // labelEnd
             // 
@@ -65,21 +59,16 @@ namespace FontEdit
             this.labelEnd.TabIndex = 3;
             this.labelEnd.Text = "End";
             // 
-            // numericUpDownEnd
+            // textBoxEnd
             // 
-            this.numericUpDownEnd.Location = new System.Drawing.Point(170, 39);
-            this.numericUpDownEnd.Maximum = new decimal(new int[] {
-            999999,
-            0,
-            0,
-            0});
-            this.numericUpDownEnd.Name = "numericUpDownEnd";
-            this.numericUpDownEnd.Size = new System.Drawing.Size(70, 19);
-            this.numericUpDownEnd.TabIndex = 4;
+            this.textBoxEnd.Location = new System.Drawing.Point(170, 39);
+            this.textBoxEnd.Name = "textBoxEnd";
+            this.textBoxEnd.Size = new System.Drawing.Size(70, 19);
+            this.textBoxEnd.TabIndex = 4;
+            this.textBoxEnd.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // btnOK
             // 
-            this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btnOK.Location = new System.Drawing.Point(84, 72);
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(75, 23);
@@ -107,9 +96,9 @@ namespace FontEdit
             this.ClientSize = new System.Drawing.Size(252, 107);
             this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.btnOK);
-            this.Controls.Add(this.numericUpDownEnd);
+            this.Controls.Add(this.textBoxEnd);
             this.Controls.Add(this.labelEnd);
-            this.Controls.Add(this.numericUpDownStart);
+            this.Controls.Add(this.textBoxStart);
             this.Controls.Add(this.labelStart);
             this.Controls.Add(this.labelMsg);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
@@ -120,17 +109,15 @@ namespace FontEdit
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Range";
             this.Load += new System.EventHandler(this.FormRange_Load);
-            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownStart)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownEnd)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
 
         private System.Windows.Forms.Label labelMsg;
         private System.Windows.Forms.Label labelStart;
-        private System.Windows.Forms.NumericUpDown numericUpDownStart;
+        private System.Windows.Forms.TextBox textBoxStart;
         private System.Windows.Forms.Label labelEnd;
-        private System.Windows.Forms.NumericUpDown numericUpDownEnd;
+        private System.Windows.Forms.TextBox textBoxEnd;
         private System.Windows.Forms.Button btnOK;
         private System.Windows.Forms.Button btnCancel;
     }

@@ -21,15 +21,23 @@ namespace FontEdit
         private void    FormRange_Load(object sender, EventArgs e)
         {
             labelMsg.Text = m_sMsg;
+            textBoxStart.Text = m_nStartIdx.ToString();
             // An empty font gives an end index of -1, which is shown as 0.
-            numericUpDownStart.Value = Math.Max(0, m_nStartIdx);
-            numericUpDownEnd.Value = Math.Max(0, m_nEndIdx);
+            textBoxEnd.Text = Math.Max(0, m_nEndIdx).ToString();
         }
 
         private void    btnOK_Click(object sender, EventArgs e)
         {
-            m_nStartIdx = (int)numericUpDownStart.Value;
-            m_nEndIdx = (int)numericUpDownEnd.Value;
+            int     nStartIdx;
+            int     nEndIdx;
+
+            if (FormFontInfo.ReadNumber(textBoxStart, labelStart.Text, 0, int.MaxValue, out nStartIdx) &&
+                FormFontInfo.ReadNumber(textBoxEnd, labelEnd.Text, 0, int.MaxValue, out nEndIdx))
+            {
+                m_nStartIdx = nStartIdx;
+                m_nEndIdx = nEndIdx;
+                DialogResult = DialogResult.OK;
+            }
         }
     }
 }

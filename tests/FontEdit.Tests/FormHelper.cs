@@ -94,14 +94,14 @@ namespace FontEdit.Tests
             return (T)form.Controls.Find(name, true).Single();
         }
 
-        // Acts on the next form of type T once it shows, as a user would on a modal dialog.
+        // Acts on the form of type T that showed last, once it shows, as a user would on a modal dialog.
         public static void WhenShown<T>(Action<T> act) where T : Form
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
             timer.Interval = 50;
             timer.Tick += (s, e) =>
             {
-                T shown = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && !(f is FormMain));
+                T shown = Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible && !(f is FormMain));
                 if (shown == null) return;
                 timer.Dispose();
                 act(shown);

@@ -164,8 +164,8 @@ namespace FontEdit.Tests
                 for (int i = 0; i < 3; i++) Click(form, "btnAdd_Click");
                 WhenShown<FormRange>(f =>
                 {
-                    Find<NumericUpDown>(f, "numericUpDownStart").Value = 2;
-                    Find<NumericUpDown>(f, "numericUpDownEnd").Value = 1;
+                    Find<TextBox>(f, "textBoxStart").Text = "2";
+                    Find<TextBox>(f, "textBoxEnd").Text = "1";
                     ((Button)f.AcceptButton).PerformClick();
                 });
                 Click(form, "MenuEditDeleteRange_Click");
@@ -177,7 +177,7 @@ namespace FontEdit.Tests
                 Click(form, "MenuViewPrev_Click");
                 WhenShown<FormRange>(f =>
                 {
-                    Find<NumericUpDown>(f, "numericUpDownEnd").Value = 9;
+                    Find<TextBox>(f, "textBoxEnd").Text = "9";
                     ((Button)f.AcceptButton).PerformClick();
                 });
                 Click(form, "MenuEditDeleteRange_Click");
@@ -250,9 +250,14 @@ namespace FontEdit.Tests
             {
                 WhenShown<FormFontInfo>(f =>
                 {
-                    Assert.Equal(24, Find<NumericUpDown>(f, "numericUpDownWidth").Value);
-                    Find<NumericUpDown>(f, "numericUpDownWidth").Value = 32;
-                    Find<NumericUpDown>(f, "numericUpDownHeight").Value = 12;
+                    Assert.Equal("24", Find<TextBox>(f, "textBoxWidth").Text);
+                    // A width of 0 is refused with a message, and the dialog stays open.
+                    Find<TextBox>(f, "textBoxWidth").Text = "0";
+                    WhenShown<Form>(message => message.Close());
+                    ((Button)f.AcceptButton).PerformClick();
+                    Assert.True(f.Visible);
+                    Find<TextBox>(f, "textBoxWidth").Text = "32";
+                    Find<TextBox>(f, "textBoxHeight").Text = "12";
                     Find<TextBox>(f, "textBoxFamily").Text = "Test";
                     ((Button)f.AcceptButton).PerformClick();
                 });
@@ -267,7 +272,7 @@ namespace FontEdit.Tests
 
                 WhenShown<FormFontInfo>(f =>
                 {
-                    Find<NumericUpDown>(f, "numericUpDownWidth").Value = 8;
+                    Find<TextBox>(f, "textBoxWidth").Text = "8";
                     ((Button)f.CancelButton).PerformClick();
                 });
                 Click(form, "MenuOptionFontData_Click");
@@ -286,9 +291,9 @@ namespace FontEdit.Tests
             {
                 WhenShown<FormFontInfo>(f =>
                 {
-                    Find<NumericUpDown>(f, "numericUpDownWidth").Value = 16;
-                    Find<NumericUpDown>(f, "numericUpDownHeight").Value = 10;
-                    Find<NumericUpDown>(f, "numericUpDownLineBytes").Value = 5;
+                    Find<TextBox>(f, "textBoxWidth").Text = "16";
+                    Find<TextBox>(f, "textBoxHeight").Text = "10";
+                    Find<TextBox>(f, "textBoxLineBytes").Text = "5";
                     ((Button)f.AcceptButton).PerformClick();
                 });
                 Click(first, "MenuOptionFontData_Click");
