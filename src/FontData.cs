@@ -400,9 +400,8 @@ namespace FontEdit
                                     continue;
                                 }
                                 // Exactly two hex digits after "0x" are taken. A token with fewer
-                                // than two characters left makes Substring throw, which fails the
-                                // load.
-                                stmp = sp[k].Substring(nPos + 2, 2);
+                                // than two characters left is skipped.
+                                stmp = sp[k].Substring(nPos + 2, Math.Min(2, sp[k].Length - nPos - 2));
                                 if (stmp.Length < 2)
                                 {
                                     continue;
@@ -829,9 +828,9 @@ namespace FontEdit
                                 {
                                     break;
                                 }
-                                // A row with an odd number of hex digits makes Substring throw and
-                                // fails the load.
-                                s0 = s1.Substring(0, 2);
+                                // A row with an odd number of hex digits ends at its last whole
+                                // byte.
+                                s0 = s1.Substring(0, Math.Min(2, s1.Length));
                                 if (s0.Length < 2)
                                 {
                                     break;
@@ -945,10 +944,10 @@ namespace FontEdit
                 if (hdr.sFont.Length > 0)
                 {
                     sp = hdr.sFont.Split('-');
-                    if (sp.Length >= 14)
+                    // A full name splits into 15 parts, up to sp[14]. A shorter one is written
+                    // as it was read.
+                    if (sp.Length >= 15)
                     {
-                        // Uses sp[14], so a name that splits into exactly 14 parts throws here and
-                        // the save fails.
                         str = "FONT -" + Inf.sFoundry + "-" + Inf.sFamily + "-" + Inf.sWeight + "-" + Inf.sSlant + "-" + Inf.sSetwidth + "-"
                             + sp[6] + "-" + sp[7] + "-" + sp[8] + "-" + sp[9] + "-"
                             + sp[10] + "-" + Inf.sSpacing + "-" + sp[12] + "-" + Inf.sCharset + "-" + sp[14];
@@ -1811,9 +1810,8 @@ namespace FontEdit
                     {
                         continue;
                     }
-                    // A token with fewer than two characters after "0x" makes Substring throw, and
-                    // nothing here catches it.
-                    str = sp[j].Substring(i + 2, 2);
+                    // A token with fewer than two characters after "0x" is skipped.
+                    str = sp[j].Substring(i + 2, Math.Min(2, sp[j].Length - i - 2));
                     if (str.Length < 2)
                     {
                         continue;

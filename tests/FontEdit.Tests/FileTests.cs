@@ -115,5 +115,45 @@ namespace FontEdit.Tests
                 Assert.Contains("CHARS 1\nSTARTCHAR dot\n", File.ReadAllText(bdf).Replace("\r", ""));
             });
         }
+
+        [Fact]
+        public void LoadArray_SkipsATokenWithOneHexDigit()
+        {
+            FontData data = new FontData();
+            Assert.True(data.Load(TempFile(".h", "/*\nWidth 8\nHeight 3\n*/\nunsigned char A[] = {\n0x80,0x1,0x40\n};\n"), 24, 24, 3));
+            Assert.Equal(new byte[] { 0x80, 0x40, 0x00 }, data.GetFontData(0));
+        }
+
+        [Fact]
+        public void Paste_SkipsATokenWithOneHexDigit()
+        {
+            WithForm(form =>
+            {
+                System.Windows.Forms.Clipboard.SetDataObject("0x80,0x1,0x40", true);
+                Click(form, "MenuEditPaste_Click");
+                Assert.Equal(0x80, Get<byte[]>(form, "m_FontPtn")[0]);
+                Assert.Equal(0x40, Get<byte[]>(form, "m_FontPtn")[1]);
+            });
+        }
+
+        [Fact]
+        public void LoadBdf_EndsARowWithAnOddNumberOfHexDigits()
+        {
+            FontData data = new FontData();
+            Assert.True(data.LoadBdf(TempFile(".bdf", "STARTFONT 2.1\nFONTBOUNDINGBOX 16 2 0 0\nCHARS 1\n"
+                + "STARTCHAR A\nENCODING 65\nBBX 16 2 0 0\nBITMAP\nABC\nFF01\nENDCHAR\nENDFONT\n")));
+            Assert.Equal(new byte[] { 0xAB, 0x00, 0xFF, 0x01 }, data.GetFontData(0));
+        }
+
+        [Fact]
+        public void SaveBdf_WritesAFourteenPartFontNameAsItWasRead()
+        {
+            const string name = "-Misc-Fixed-Medium-R-Normal--16-160-75-75-C-80-ISO8859";
+            FontData data = new FontData();
+            Assert.True(data.LoadBdf(TempFile(".bdf", Bdf.Replace("-Adobe-Sans-Bold-I-Normal--8-80-75-75-P-80-ISO10646-1", name))));
+            string path = NewPath(".bdf");
+            Assert.True(data.SaveBdf(path, data.GetFintInfo()));
+            Assert.Contains("FONT " + name + "\n", File.ReadAllText(path).Replace("\r", ""));
+        }
     }
 }
