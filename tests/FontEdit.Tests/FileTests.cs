@@ -15,11 +15,6 @@ namespace FontEdit.Tests
             + "STARTCHAR A\nENCODING 65\nSWIDTH 1000 0\nDWIDTH 8 0\nBBX 8 8 0 -2\nBITMAP\n18\n24\n42\n7E\n42\n42\n00\n00\nENDCHAR\n"
             + "STARTCHAR dot\nENCODING 46\nSWIDTH 1000 0\nDWIDTH 8 0\nBBX 2 2 3 0\nBITMAP\nC0\nC0\nENDCHAR\nENDFONT\n";
 
-        static string NewPath(string ext)
-        {
-            return Path.Combine(Path.GetTempPath(), System.Guid.NewGuid().ToString("N") + ext);
-        }
-
         [Fact]
         public void LoadArray_TakesTheGeometryFromItsHeaderAndANameFromEachArray()
         {

@@ -109,9 +109,14 @@ namespace FontEdit.Tests
             timer.Start();
         }
 
+        public static string NewPath(string ext)
+        {
+            return Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ext);
+        }
+
         public static string TempFile(string ext, string text)
         {
-            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ext);
+            string path = NewPath(ext);
             File.WriteAllText(path, text);
             return path;
         }

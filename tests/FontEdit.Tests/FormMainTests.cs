@@ -278,7 +278,7 @@ namespace FontEdit.Tests
                 Click(form, "MenuOptionFontData_Click");
                 Assert.Equal(32, Get<BBox>(form, "m_FontBBox").nBBw);
 
-                string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".bdf");
+                string path = NewPath(".bdf");
                 Assert.True((bool)Call(form, "SaveBdfFile", path, 0, -1));
                 Assert.Contains("FONT -Misc-Test-Medium-R-Normal--12-", File.ReadAllText(path));
             });
