@@ -228,11 +228,12 @@ namespace FontEdit
             h = -1;
             lb = -1;
             
+            System.IO.StreamReader file = null;
             try
             {
                 // Opened before Delete so a file that cannot be opened leaves the current font as
                 // it was.
-                System.IO.StreamReader file = new System.IO.StreamReader(fname);
+                file = new System.IO.StreamReader(fname);
                 Delete();
                 // Recreated here with the caller's size in case the file has no header. It is
                 // rebuilt below if the header disagrees.
@@ -417,6 +418,7 @@ namespace FontEdit
             }
             catch
             {
+                if (file != null) file.Close();
                 return false;
             }
             // nChars is set to the real glyph count, because AddFontData also increments it.
@@ -453,9 +455,10 @@ namespace FontEdit
                 return false;
             }
 
+            System.IO.StreamWriter file = null;
             try
             {
-                var   file = new System.IO.StreamWriter(fname, false);
+                file = new System.IO.StreamWriter(fname, false);
                 str = "/*";
                 file.WriteLine(str);
                 str = "Width " + m_nWidth.ToString();
@@ -507,6 +510,8 @@ namespace FontEdit
             }
             catch
             {
+                // Close flushes again, so after a write error it can throw once more.
+                try { if (file != null) file.Close(); } catch { }
                 return false;
             }
             return true;

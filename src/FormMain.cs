@@ -193,6 +193,10 @@ namespace FontEdit
                     gr.DrawLine(Bpen, wx0, wy0, wx1, wy1);
                 }
             }
+
+            Apen.Dispose();
+            Bpen.Dispose();
+            Rpen.Dispose();
         }
 
         private void    FormMain_Resize(object sender, EventArgs e)
@@ -786,6 +790,13 @@ namespace FontEdit
                     {
                         MessageBox.Show("Save As " + dlg.FileName + " Error");
                     }
+                }
+                // Save then writes to the new file in its format.
+                if (bResult)
+                {
+                    m_FileName  = dlg.FileName;
+                    m_eFileType = (ext.ToLower() == ".bdf") ? eFileType.FILE_TYPE_BDF : eFileType.FILE_TYPE_C_ARRAY;
+                    this.Text   = m_FormTitle + " " + dlg.FileName;
                 }
             }
             return bResult;

@@ -1,4 +1,6 @@
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 using static FontEdit.Tests.FormHelper;
 
@@ -89,6 +91,22 @@ namespace FontEdit.Tests
                 Assert.Equal(2, data.Count());
                 Assert.Equal("B", data.GetFontDataName(1));
                 Assert.Equal(new byte[] { 0x81, 0x42 }, data.GetFontData(0));
+
+                // After Save As through the dialog, Save writes the new file in its format and leaves the loaded one.
+                string loaded = TempFile(".h", Header);
+                string saved = NewPath(".bdf");
+                Call(form, "LoadArrayFile", loaded);
+                WhenShown<Form>(dlg =>
+                {
+                    dlg.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = saved;
+                    ((Button)dlg.AcceptButton).PerformClick();
+                });
+                Click(form, "MenuFileSaveAs_Click");
+                Click(form, "btnReverse_Click");
+                Click(form, "MenuFileSave_Click");
+                Assert.Equal(Header, File.ReadAllText(loaded));
+                Assert.True(data.LoadBdf(saved));
+                Assert.Equal(new byte[] { 0x7E, 0xBD }, data.GetFontData(0));
             });
         }
 
