@@ -1061,6 +1061,13 @@ namespace FontEdit
                 int nStartIdx   = formRange.m_nStartIdx;
                 int nEndIdx     = formRange.m_nEndIdx;
 
+                // The current glyph's edits are stored first, so they stay when it is not in the range.
+                m_FontData.SetFontData(m_nFontIdx, m_FontPtn);
+                if (textBoxName.Text.Length > 0)
+                {
+                    m_FontData.SetFontDataName(m_nFontIdx, textBoxName.Text);
+                }
+
                 //  check
                 if (nStartIdx > nEndIdx)
                 {

@@ -162,6 +162,8 @@ namespace FontEdit.Tests
             WithForm(form =>
             {
                 for (int i = 0; i < 3; i++) Click(form, "btnAdd_Click");
+                // An unsaved dot on the current glyph, outside the range, stays.
+                SetDot(form, 0, 0);
                 WhenShown<FormRange>(f =>
                 {
                     Find<TextBox>(f, "textBoxStart").Text = "2";
@@ -172,6 +174,7 @@ namespace FontEdit.Tests
                 FontData data = Get<FontData>(form, "m_FontData");
                 Assert.Equal(new[] { "0", "3" }, new[] { data.GetFontDataName(0), data.GetFontDataName(1) });
                 Assert.Equal(1, Get<int>(form, "m_nFontIdx"));
+                Assert.True(Dot(form, 0, 0));
 
                 SetDot(form, 0, 0);
                 Click(form, "MenuViewPrev_Click");
