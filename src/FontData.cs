@@ -107,7 +107,7 @@ namespace FontEdit
         /// <summary>
         /// Returns a copy of the struct, so changing the result does not change this font's info.
         /// </summary>
-        public FontInfo GetFintInfo()
+        public FontInfo GetFontInfo()
         {
             return m_FontInf;
         }
@@ -122,14 +122,14 @@ namespace FontEdit
 
             // Bytes needed for one row, rounded up: width 12 gives 2, width 16 gives 2, width 17
             // gives 3.
-            int xLine_bytes = width / 8;
+            int min_line_bytes = width / 8;
             if ((width % 8) > 0)
             {
-                xLine_bytes++;
+                min_line_bytes++;
             }
-            if (line_bytes < xLine_bytes)
+            if (line_bytes < min_line_bytes)
             {
-                line_bytes = xLine_bytes;
+                line_bytes = min_line_bytes;
             }
             m_nWidth = width;
             m_nHeight = height;

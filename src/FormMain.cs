@@ -14,7 +14,7 @@ namespace FontEdit
 
         private const int    MAX_FONT_WIDTH  = 80;
         private const int    MAX_FONT_HEIGHT = 80;
-        private const int    FFLT_FONT_WIDTH = 24;
+        private const int    DFLT_FONT_WIDTH = 24;
         private const int    DFLT_FONT_HEIGHT = 24;
         private const int    DFLT_LINE_BYTES = 3;
     
@@ -53,7 +53,7 @@ namespace FontEdit
             m_FontInf.sSpacing  = "M";
             m_FontInf.sCharset  = "ISO8859";
             
-            m_FontBBox.nBBw     = FFLT_FONT_WIDTH;
+            m_FontBBox.nBBw     = DFLT_FONT_WIDTH;
             m_FontBBox.nBBh     = DFLT_FONT_HEIGHT;
             m_FontBBox.nXoff    = 0;
             m_FontBBox.nYoff    = 0;
@@ -941,7 +941,7 @@ namespace FontEdit
                 
             m_FontBBox = m_FontData.GetFontBBox();
             m_nLineBytes = m_FontData.GetLineBytes();
-            m_FontInf = m_FontData.GetFintInfo();
+            m_FontInf = m_FontData.GetFontInfo();
 
             CalcDotPitch();
             if (m_FontData.Count() > 0)

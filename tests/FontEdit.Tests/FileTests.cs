@@ -165,7 +165,7 @@ namespace FontEdit.Tests
             FontData data = new FontData();
             Assert.True(data.LoadBdf(TempFile(".bdf", Bdf.Replace("-Adobe-Sans-Bold-I-Normal--8-80-75-75-P-80-ISO10646-1", name))));
             string path = NewPath(".bdf");
-            Assert.True(data.SaveBdf(path, data.GetFintInfo()));
+            Assert.True(data.SaveBdf(path, data.GetFontInfo()));
             Assert.Contains("FONT " + name + "\n", File.ReadAllText(path).Replace("\r", ""));
         }
     }
