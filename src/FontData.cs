@@ -137,7 +137,7 @@ namespace FontEdit
             m_nDataSize = m_nLineBytes * m_nHeight;
 
             // Point size from pixel height at 75 dpi, rounded up below.
-            double dPoint = (double)POINT_PER_INCH * (double)m_nHeight / (double)PIXEL_PER_INCH;
+            double dPoint = (double)POINT_PER_INCH * m_nHeight / PIXEL_PER_INCH;
 
             m_BdfHdr.sVersion = "2.1";
             m_BdfHdr.stSize.nPoint = (int)dPoint;
@@ -156,7 +156,7 @@ namespace FontEdit
             // Default metrics put the whole glyph above the baseline, so ascent equals the full
             // height.
             int font_descent = 0;            
-            int font_ascent  = (int)m_nHeight;
+            int font_ascent  = m_nHeight;
             
             string pstr;
             
@@ -364,7 +364,7 @@ namespace FontEdit
                             array_flg = true;
                             // Adds a cleared glyph first. Bytes are then filled in as they are
                             // read, and a short array leaves the rest zero.
-                            AddFontData((byte[])null, fname_tmp);
+                            AddFontData(null, fname_tmp);
                             // j counts glyphs from 1, so the current glyph is j - 1. i is the byte
                             // position within it.
                             j++;
@@ -446,7 +446,7 @@ namespace FontEdit
             string  str = "";
             byte [] tgt_data = new byte[1];
 
-            length = (int)m_lstFontList.Count;
+            length = m_lstFontList.Count;
             // With no glyphs and default arguments, end becomes -1, which is below start, so
             // nothing is written.
             if (end < 0) end = length - 1;
@@ -769,7 +769,7 @@ namespace FontEdit
                         {
                             // The glyph is added at BITMAP, so the header fields must come before
                             // it. The CharHead is copied at that point.
-                            AddFontData((byte[])null, ch);
+                            AddFontData(null, ch);
                             j = 0;
                             dc_flg = true;
                         }
@@ -890,7 +890,6 @@ namespace FontEdit
                 }
                 // Replaces the default header from Create with a copy of the file's header. Its
                 // CHARS count is overwritten after loading.
-                m_BdfHdr = null;
                 m_BdfHdr = new BdfHead(hdr);
                 if (LoadBdfChars(file, m_BdfHdr) == false)
                 {
@@ -903,7 +902,6 @@ namespace FontEdit
             {
                 return false;
             }
-            hdr = null;
             if (m_lstFontList.Count > 0)
             {
                 m_BdfHdr.nChars = m_lstFontList.Count;
@@ -932,7 +930,7 @@ namespace FontEdit
         /// of an existing name. count is written as CHARS and must match the number of glyphs that
         /// follow.
         /// </summary>
-        public bool SaveBdfHead(System.IO.StreamWriter @file, BdfHead hdr, FontInfo Inf, int count)
+        public bool SaveBdfHead(System.IO.StreamWriter file, BdfHead hdr, FontInfo Inf, int count)
         {
             string str="";
 
@@ -1004,7 +1002,7 @@ namespace FontEdit
             return true;
         }
 
-        public bool SaveBdfCharHead(System.IO.StreamWriter @file, int idx)
+        public bool SaveBdfCharHead(System.IO.StreamWriter file, int idx)
         {
             string str="";
 
@@ -1037,7 +1035,7 @@ namespace FontEdit
         /// untouched. The shifts reverse the ones applied by LoadBdfChars, moving the glyph's box
         /// back to the top-left of the cell before its rows are written.
         /// </summary>
-        public bool SaveBdfCharBitmap(System.IO.StreamWriter @file, int idx)
+        public bool SaveBdfCharBitmap(System.IO.StreamWriter file, int idx)
         {
             string str="";
             byte[] tgt_data = new byte[1];
@@ -1123,7 +1121,7 @@ namespace FontEdit
             int length, i;
             bool  ret_flg = true;
 
-            length = (int)m_lstFontList.Count;
+            length = m_lstFontList.Count;
             if (end < 0) end = length - 1;
             if (end < start)
             {
@@ -1248,7 +1246,7 @@ namespace FontEdit
         /// <summary>
         /// Fills a default per-glyph header: a name ("" gives the index as text), encoding equal to
         /// the index, BBX equal to the font box, and advance equal to the cell width. SWIDTH is the
-        /// cell width scaled by 1000/1.0416…, divided by the point size and rounded up.
+        /// cell width scaled by 1000 * 72/75, divided by the point size and rounded up.
         /// </summary>
         public void InitCharHdr(int idx, string name, ref CharHead hdr)
         {
@@ -1263,13 +1261,13 @@ namespace FontEdit
             {
                 stmp = idx.ToString();
             }
-            dtmp = ((double)((double)m_nWidth / 1.041666666666666666666666) * 1000.0);
+            dtmp = m_nWidth / ((double)PIXEL_PER_INCH / POINT_PER_INCH) * 1000.0;
             hdr.sStartChar = stmp;
             hdr.nEncode = idx;
             hdr.stBBX = m_BdfHdr.stFontBBX;
             hdr.nDWidth_x = m_BdfHdr.stFontBBX.nBBw;
             hdr.nDWidth_y = 0;
-            hdr.nSWidth_x = (int)Math.Ceiling(dtmp / (double)m_BdfHdr.stSize.nPoint);
+            hdr.nSWidth_x = (int)Math.Ceiling(dtmp / m_BdfHdr.stSize.nPoint);
             hdr.nSWidth_y = 0;
         }
 
@@ -1285,10 +1283,9 @@ namespace FontEdit
             }
             int idx;
             
-            idx = (int)m_lstFontList.Count;
             // The new glyph's index is taken from the header list, which has the same length as
             // the glyph list.
-            idx = (int)m_CharHdr.Count;
+            idx = m_CharHdr.Count;
             if (data == null)
             {
                 m_lstFontList.Add(new byte[m_nDataSize]);
@@ -1311,11 +1308,10 @@ namespace FontEdit
             }
             bool ret;
             CharHead chr = new CharHead();
-            int idx = (int)m_lstFontList.Count;
+            int idx = m_lstFontList.Count;
 
             InitCharHdr(idx, name, ref chr);
             ret = AddFontData(data, chr);
-            chr = null;
             return ret;
         }
 

@@ -107,7 +107,6 @@ namespace FontEdit
         private void    PictBox_Paint(object sender, PaintEventArgs e)
         {
             Graphics    gr;
-            Pen        Apen;
             Pen        Bpen;
             Pen        Rpen;
             int        x, y, col, line, dot;
@@ -125,11 +124,9 @@ namespace FontEdit
         
             gr   = e.Graphics;
             
-            Apen = new Pen(Color.Black);
             Bpen = new Pen(Color.Black);
             Rpen = new Pen(Color.Red);
             
-            Apen.DashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
             Bpen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
             Rpen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
         
@@ -194,7 +191,6 @@ namespace FontEdit
                 }
             }
 
-            Apen.Dispose();
             Bpen.Dispose();
             Rpen.Dispose();
         }
